@@ -1,4 +1,4 @@
-// Stands in for the WSQPACK .NET wrapper and its native WSQ codec, which can't be had here; it does no WSQ coding.
+// Stand-in for the WSQPACK .NET wrapper and its native codec; it does no WSQ coding.
 using System.IO;
 
 namespace WSQPACK_NET_WRAPPER
