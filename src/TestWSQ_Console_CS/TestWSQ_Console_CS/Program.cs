@@ -22,9 +22,9 @@ namespace TestWSQ_Console_CS
 
             NW_WSQPACK_Compress comprDLL = new NW_WSQPACK_Compress(sourceBuffer, WsqGlobals.ImgSX, WsqGlobals.ImgSY);
 
-            comprDLL.BitPerPixel = 8;
-            comprDLL.CompressionRate = 0.75F;
-            comprDLL.ImageResolution = 500;
+            comprDLL.BitPerPixel = WsqGlobals.BitPerPixel;
+            comprDLL.CompressionRate = WsqGlobals.CompressionRate;
+            comprDLL.ImageResolution = WsqGlobals.ImageResolution;
             comprDLL.WSQComment = null;
 
             byte[] comprBuffer = comprDLL.Encoded;
